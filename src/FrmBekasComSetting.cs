@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using Newtonsoft.Json;
 using Sunny.UI;
+using Z.ExtensionMethods;
 
 
 using Obsalin;

@@ -1,0 +1,23 @@
+namespace Obsalin
+{
+    /// <summary>
+    /// The texts of the forms, in English.
+    /// </summary>
+    public class CT : BaseConfig<CT>
+    {
+        public string Options { get; set; } = "Options";
+        public string Filters { get; set; } = "Filters";
+        public string Login { get; set; } = "Login";
+        public string Username { get; set; } = "Username";
+        public string Password { get; set; } = "Password";
+        public string IsSaveOnlyHasPhone { get; set; } = "Save only leads that have a phone number";
+        public string Interval { get; set; } = "Interval";
+        public string GetList { get; set; } = "Get list";
+        public string NextPage { get; set; } = "Next page";
+        public string GetDetail { get; set; } = "Get detail";
+        public string Seconds { get; set; } = "seconds";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs (comma separated)";
+        public string ResetDefault { get; set; } = "Reset default";
+        public string PhoneInitial { get; set; } = " phone numbers starting with these digits only";
+    }
+}
