@@ -110,6 +110,8 @@ namespace Obsalin
 				if (IntervalDetailMax.Text == "") IntervalDetailMax.Text = "1";
 				if (StringHelper.Right(FilterUrls.Text, 1) == ",")
 					FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+				foreach (var interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax })
+					Convert.ToInt32(interval.Text);
 
 				step = 3;
 				Session.Cfg.Username = Username.Text;
@@ -127,6 +129,8 @@ namespace Obsalin
 			catch (Exception ex)
 			{
 				App.Debug(string.Format("Step: {0}, Message: {1}", step, ex.Message), "");
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				DialogResult = DialogResult.None;
 			}
 		}
 

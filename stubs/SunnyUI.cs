@@ -1,7 +1,9 @@
 /*
  * Stand-in for the SunnyUI control library, which the package registry here does not serve: only
  * the types and members that the form uses, on the plain Windows Forms controls. UIEditForm keeps
- * OK and Cancel along its bottom; a button's DialogResult closes a dialog after its Click handlers.
+ * OK and Cancel along its bottom; a button's DialogResult closes a dialog after its Click handlers,
+ * and a handler that sets DialogResult back to None keeps it open, as on Windows (Mono's own ShowDialog
+ * closes as soon as the result is set, so UIEditForm runs its own loop).
  */
 using System.Windows.Forms;
 
@@ -20,6 +22,13 @@ namespace Sunny.UI
             btnOK.Anchor = btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             Controls.Add(btnOK);
             Controls.Add(btnCancel);
+        }
+
+        public new DialogResult ShowDialog()
+        {
+            Application.Idle += (sender, e) => { if (DialogResult != DialogResult.None && Visible) Close(); };
+            Application.Run(this);
+            return DialogResult;
         }
     }
 

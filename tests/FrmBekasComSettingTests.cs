@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Obsalin;
 using Xunit;
@@ -84,25 +85,41 @@ namespace Leads.Tests
         }
 
         [Fact]
-        public void OkWithALetterInAnIntervalReportsItAndKeepsTheIntervals()
+        public void OkWithALetterInAnIntervalTellsTheUserAndKeepsTheDialogAndTheSettings()
         {
             var error = new StringWriter();
             var before = Console.Error;
             Console.SetError(error);
+            var shown = "";
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmBekasComSetting)).ToList())
+                {
+                    shown = box.Text;
+                    box.Close();
+                }
+            };
             try
             {
                 using (var form = Open())
                 {
-                    Find<TextBox>(form, "IntervalListMin").Text = "x";
-                    Find<TextBox>(form, "IntervalListMax").Text = "7";
+                    Find<TextBox>(form, "Username").Text = "budi";
+                    Find<TextBox>(form, "IntervalListMin").Text = "7";
+                    Find<TextBox>(form, "IntervalListMax").Text = "x";
+                    timer.Start();
                     Click(form, "btnOK");
+                    Assert.Equal(form.Text, shown);
+                    Assert.Equal(DialogResult.None, form.DialogResult);
                 }
             }
             finally
             {
+                timer.Dispose();
                 Console.SetError(before);
             }
-            Assert.StartsWith("Step: 3, Message: ", error.ToString());
+            Assert.StartsWith("Step: 2, Message: ", error.ToString());
+            Assert.Equal("", session.Cfg.Username);
             Assert.Equal(1, session.Cfg.IntervalListMin);
             Assert.Equal(5, session.Cfg.IntervalListMax);
         }
