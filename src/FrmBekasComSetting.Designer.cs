@@ -61,7 +61,7 @@ namespace Obsalin
 			Controls.Add(Tab1);
 			ClientSize = new Size(460, 470);
 
-			Load += FrmBruneiclassifiedComSetting_Load;
+			Load += FrmBekasComSetting_Load;
 			PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
 			FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
 			IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -74,7 +74,7 @@ namespace Obsalin
 			if (SdhInit) SetFilterPhoneInitial();
 		}
 
-		private void FrmBruneiclassifiedComSetting_Load(object sender, EventArgs e)
+		private void FrmBekasComSetting_Load(object sender, EventArgs e)
 		{
 			SetCfg(Session.Cfg);
 			SdhInit = true;
