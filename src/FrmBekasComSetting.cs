@@ -161,8 +161,7 @@ namespace Obsalin
 		{
 			CT T = BaseConfig<CT>.Current;
 
-			var title = T.Options;
-			this.Text = title;
+			this.Text = T.Options;
 						
 			TabOptions.Text = T.Options;
 			TabFilters.Text = T.Filters;
@@ -208,7 +207,7 @@ namespace Obsalin
 			}
 			catch (Exception ex)
 			{
-				App.Debug("" + ex.Message, "");
+				App.Debug(ex.Message, "");
 			}
 			
 			FilterPhoneInitialInfo.Text = FilterPhone + "," + BaseConfig<CT>.Current.PhoneInitial;
