@@ -192,16 +192,16 @@ namespace Obsalin
 				if (string.IsNullOrEmpty(PhoneFormat.Text) == false
 						&& string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
 				{
-					var ds = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
+					var prefix = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
 					if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
 					{
-						var dss = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
-						List<string> listds = new List<string>();
-						foreach (var s in dss)
+						var initials = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
+						List<string> filters = new List<string>();
+						foreach (var s in initials)
 						{
-							listds.Add(ds + s + "'");
+							filters.Add(prefix + s + "'");
 						}
-						FilterPhone = string.Join("' or ", listds);
+						FilterPhone = string.Join("' or ", filters);
 					}
 				}
 			}
