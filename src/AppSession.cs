@@ -5,7 +5,6 @@
  */
 using System;
 using System.Collections.Generic;
-using Z.ExtensionMethods;
 
 namespace Obsalin
 {

@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Concurrent;
 using System.ComponentModel;
-using System.Diagnostics;
-using System.Linq;
-using System.Timers;
 using System.Windows.Forms;
 
-using Newtonsoft.Json;
 using Sunny.UI;
 using Z.ExtensionMethods;
-
-
-using Obsalin;
 
 namespace Obsalin
 {
